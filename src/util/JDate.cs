@@ -33,7 +33,7 @@ namespace java.util
         {
             if (obj is JDate)
             {
-                return (Int64)date_.TimeOfDay.TotalMilliseconds == (Int64)((JDate)obj).date_.TimeOfDay.TotalMilliseconds;
+                return GetTime() == ((JDate)obj).GetTime();
             }
             return false;
         }

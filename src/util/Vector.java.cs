@@ -255,7 +255,7 @@ namespace java.util
 
         public override string ToString()
         {
-            return list_.ToString();
+            return "[" + string.Join(", ", list_) + "]";
         }
 
 		public void TrimToSize()
