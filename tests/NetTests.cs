@@ -10,6 +10,7 @@ namespace java.Tests
         public void EncodeEscapesEveryByteOutsideTheTable()
         {
             Assert.Equal("%61+%31*-._%2F%E3%81%82", URLEncoder.Encode("a 1*-._/あ"));
+            Assert.Equal("%F0%9F%98%80", URLEncoder.Encode("😀"));
         }
 
         [Fact]
@@ -17,6 +18,7 @@ namespace java.Tests
         {
             Assert.Equal("a b/あ", URLDecoder.Decode("a+%62/%E3%81%82"));
             Assert.Equal("a b/あ", URLDecoder.Decode(URLEncoder.Encode("a b/あ")));
+            Assert.Equal("😀 😀", URLDecoder.Decode("😀+%F0%9F%98%80"));
         }
 
         [Fact]

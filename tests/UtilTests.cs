@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using java.util;
 using Xunit;
 
@@ -29,6 +30,7 @@ namespace java.Tests
         public void LocalesCompareByValue()
         {
             Assert.True(JLocale.PRC == JLocale.CHINA);
+            Assert.Contains(JLocale.PRC, new HashSet<JLocale> { JLocale.CHINA });
             Assert.True(JLocale.CHINA != JLocale.TAIWAN);
             Assert.False(JLocale.ROOT == null);
             Assert.Equal("zh-CN", JLocale.SIMPLIFIED_CHINESE.ToString());
@@ -114,6 +116,7 @@ namespace java.Tests
             Assert.Equal(1, untyped.Size());
             Assert.True(typed == untyped);
             Assert.True(untyped.Equals(typed));
+            Assert.Contains(untyped, new HashSet<Vector<object>> { typed });
             Vector copy = new Vector();
             copy.Add("x");
             Assert.True(typed != copy);

@@ -15,6 +15,7 @@ namespace java.net
         {
             // GetEncoding throws for unknown encoding names.
             System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(enc);
+            System.Text.Encoder encoder = encoding.GetEncoder();
 
             string str = "";
             // '+' is turned into escapes of a space's bytes in this encoding, so it goes through
@@ -41,8 +42,11 @@ namespace java.net
                     {
                         // Literal characters are turned into bytes too, so every byte is decoded
                         // in one pass at the end and multi-byte sequences split across escapes
-                        // still combine.
-                        bSpace = encoding.GetBytes(s[i].ToString());
+                        // still combine. The encoder keeps a high surrogate until its low surrogate
+                        // follows, so a character outside the basic plane is encoded as one.
+                        char[] cs = { s[i] };
+                        bSpace = new byte[encoder.GetByteCount(cs, 0, 1, false)];
+                        encoder.GetBytes(cs, 0, 1, bSpace, 0, false);
                         stm.Write(bSpace, 0, bSpace.Length);
                         ++i;
                     }

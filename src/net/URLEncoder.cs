@@ -30,6 +30,7 @@ namespace java.net
 		public static string Encode(string s, string enc)
         {
             System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(enc);
+            System.Text.Encoder encoder = encoding.GetEncoder();
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
             foreach (char c in s.ToCharArray())
@@ -41,8 +42,11 @@ namespace java.net
                 }
                 else
                 {
-                    // Each UTF-16 char is encoded on its own.
-                    byte[] bs = encoding.GetBytes(c.ToString());
+                    // The encoder keeps a high surrogate until its low surrogate follows, so a
+                    // character outside the basic plane is encoded as one.
+                    char[] cs = { c };
+                    byte[] bs = new byte[encoder.GetByteCount(cs, 0, 1, false)];
+                    encoder.GetBytes(cs, 0, 1, bs, 0, false);
                     for (int i = 0; i < bs.Length; i++)
                     {
                         // Two uppercase hex digits per byte, so a character that takes 2 bytes

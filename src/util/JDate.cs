@@ -40,7 +40,7 @@ namespace java.util
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetTime().GetHashCode();
         }
 
         public Int64 GetTime()

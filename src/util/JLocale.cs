@@ -123,7 +123,7 @@ namespace java.util
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(language_, country_);
         }
 
         /// <summary>

@@ -47,6 +47,12 @@ namespace java.util
             return base.Equals(obj);
         }
 
+        public override int GetHashCode()
+        {
+            // Vectors that share their list are equal, so they hash alike.
+            return list_.GetHashCode();
+        }
+
         protected List<object> list_;
 
         public List<object> List
