@@ -36,12 +36,12 @@ namespace java.util
 			// Splits the offset into the parts TimeSpan takes. 19800000 ms gives 5 h 30 min. C# %
 			// keeps the sign, so a negative offset gives all-negative parts, and TimeSpan adds
 			// them back up correctly.
-			Int64 milliscond = utcOffset_ % 1000;
+			Int64 millisecond = utcOffset_ % 1000;
 			// From here on utcOffset_ no longer holds milliseconds; after the last division it
 			// holds whole days.
 			utcOffset_ /= 1000;
 			
-			Int64 secound = utcOffset_ % 60;
+			Int64 second = utcOffset_ % 60;
 			utcOffset_ /= 60;
 			
 			Int64 minute = utcOffset_ % 60;
@@ -53,7 +53,7 @@ namespace java.util
 			Int64 day = utcOffset_;
 			
 			// Throws when the offset is not a whole number of minutes or lies outside ±14 hours.
-			timezone_ = TimeZoneInfo.CreateCustomTimeZone(id_, new TimeSpan((int)day, (int)hour, (int)minute, (int)secound, (int)milliscond), id_, id_);
+			timezone_ = TimeZoneInfo.CreateCustomTimeZone(id_, new TimeSpan((int)day, (int)hour, (int)minute, (int)second, (int)millisecond), id_, id_);
 		}
 		
 		///
