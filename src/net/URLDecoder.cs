@@ -17,15 +17,15 @@ namespace java.net
             System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(enc);
             System.Text.Encoder encoder = encoding.GetEncoder();
 
-            string str = "";
+            string escapedSpace = "";
             // '+' is turned into escapes of a space's bytes in this encoding, so it goes through
             // the '%' path; in UTF-8 it becomes "%20".
-            byte[] bSpace = encoding.GetBytes(" ");
-            for (int i = 0; i < bSpace.Length; i++)
+            byte[] bytes = encoding.GetBytes(" ");
+            for (int i = 0; i < bytes.Length; i++)
             {
-                str += "%" + bSpace[i].ToString("X2");
+                escapedSpace += "%" + bytes[i].ToString("X2");
             }
-            s = s.Replace("+", str);
+            s = s.Replace("+", escapedSpace);
 
             using (System.IO.MemoryStream stm = new System.IO.MemoryStream())
             {
@@ -45,9 +45,9 @@ namespace java.net
                         // still combine. The encoder keeps a high surrogate until its low surrogate
                         // follows, so a character outside the basic plane is encoded as one.
                         char[] cs = { s[i] };
-                        bSpace = new byte[encoder.GetByteCount(cs, 0, 1, false)];
-                        encoder.GetBytes(cs, 0, 1, bSpace, 0, false);
-                        stm.Write(bSpace, 0, bSpace.Length);
+                        bytes = new byte[encoder.GetByteCount(cs, 0, 1, false)];
+                        encoder.GetBytes(cs, 0, 1, bytes, 0, false);
+                        stm.Write(bytes, 0, bytes.Length);
                         ++i;
                     }
                 }
