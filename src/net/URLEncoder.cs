@@ -14,7 +14,6 @@ namespace java.net
 
         static URLEncoder()
         {
-            convertTable_.Clear();
             convertTable_.Add(' ', "+");
             convertTable_.Add('*', "*");
             convertTable_.Add('-', "-");
@@ -33,7 +32,7 @@ namespace java.net
             System.Text.Encoder encoder = encoding.GetEncoder();
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-            foreach (char c in s.ToCharArray())
+            foreach (char c in s)
             {
                 string convertChar;
                 if(convertTable_.TryGetValue(c, out convertChar))

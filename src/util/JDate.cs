@@ -55,7 +55,7 @@ namespace java.util
 			// Starts again from the epoch, so the result does not depend on the previous time;
 			// SetTime(86400000) gives 2 January 1970 00:00 UTC.
 			date_ = new DateTime(UNIX_TIME.Year, UNIX_TIME.Month, UNIX_TIME.Day, UNIX_TIME.Hour, UNIX_TIME.Minute, UNIX_TIME.Second, UNIX_TIME.Kind);
-			date_ = date_.AddMilliseconds((double)time);
+			date_ = date_.AddMilliseconds(time);
 		}
 
         public void SetTime(DateTime date)

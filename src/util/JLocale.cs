@@ -83,7 +83,6 @@ namespace java.util
 
                 if (language.Length > 0)
                 {
-                    string[] split = language.Split('-');
                     defaultLocale = new JLocale("zh", "CN");
                 }
                 else
