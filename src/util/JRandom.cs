@@ -19,7 +19,7 @@ namespace java.util
 		/// <summary>
 		///  Create random generator. 
         /// </summary>
-		/// <params name="seed"> original state </params>
+		/// <param name="seed"> original state </param>
         public JRandom(Int64 seed)
         {
             // Only the low 32 bits of the seed are kept, so seeds that differ only above bit 31
@@ -39,7 +39,7 @@ namespace java.util
 		///
         /// Return next generated integer.
         ///
-		/// <params name="n"> method returns 0 or a positive integer less than n </params>
+		/// <param name="n"> method returns 0 or a positive integer less than n </param>
         public Int32 NextInt(Int32 n)
         {
             // n must not be zero; zero throws DivideByZeroException.
@@ -58,7 +58,7 @@ namespace java.util
 		///
         /// Initialize seed to the state.
         ///
-		/// <params name="seed"> original state </params>
+		/// <param name="seed"> original state </param>
         public void SetSeed(Int64 seed) 
         {
             // Replaces the generator, so the sequence restarts as for a new instance with this

@@ -26,7 +26,7 @@ namespace java.util
 		///
 		/// Initializes the object.
 		///
-        /// <params name="ID"> the ID for the destination time zone. </params>
+        /// <param name="ID"> the ID for the destination time zone. </param>
 		private JTimeZone(String ID)
 		{
 			id_ = ID;
